@@ -14,9 +14,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
-using LinkedinProject;
-using LinkedinPoster;
-using SocialAutoBot.Library;
 
 
 
@@ -145,8 +142,9 @@ namespace SocialAutoBot
 
         private void btnStartCheckingProxy_Click(object sender, EventArgs e)
         {
-            // The button stays disabled until the monitor loop sees every check finish or Stop is
-            // clicked, and the flag is reset so an earlier stop does not end the new run.
+            // The button stays disabled until the monitor loop sees every check finish, Stop is
+            // clicked or no proxies are loaded, and the flag is reset so an earlier stop does not
+            // end the new run.
             btnStartCheckingProxy.Enabled = false;
             Globals.is_proxy_stop = false;
 
@@ -160,6 +158,8 @@ namespace SocialAutoBot
             if (Globals.lstUploadedProxy.Count == 0)
             {
                 Addtologger("Please Upload Valid Proxies First");
+                try { btnStartCheckingProxy.Invoke(new Action(() => { btnStartCheckingProxy.Enabled = true; })); }
+                catch { }
                 return;
             }
             Addtologger("Proxy Checking Started");

@@ -72,7 +72,7 @@ namespace SocialAutoBot
 
 		public int NoOfDaysCount;
 
-		private readonly object lockrThreadControllerFollower;
+		public readonly object lockrThreadControllerFollower;
 
 		public int countThreadControllerFollower;
 
@@ -211,7 +211,7 @@ namespace SocialAutoBot
 						catch (Exception ex)
 						{
 							Console.WriteLine(ex.StackTrace);
-							GlobusFileHelper.AppendStringToTextfileNewLine(string.Concat(ex, "  startProcessForUnFollow  in frmLicensing "), FBGlobals.AllExceptionLoggerFilePath);
+							JalnotecFileHelper.AppendStringToTextfileNewLine(string.Concat(ex, "  startProcessForUnFollow  in frmLicensing "), FBGlobals.AllExceptionLoggerFilePath);
 						}
 					}
 					finally
@@ -224,7 +224,7 @@ namespace SocialAutoBot
 				}
 				catch (Exception ex2)
 				{
-					GlobusFileHelper.AppendStringToTextfileNewLine(ex2.Message + "  startProcessForUnFollow  in frmUnFollowerInstagram ", FBGlobals.AllExceptionLoggerFilePath);
+					JalnotecFileHelper.AppendStringToTextfileNewLine(ex2.Message + "  startProcessForUnFollow  in frmUnFollowerInstagram ", FBGlobals.AllExceptionLoggerFilePath);
 					Console.WriteLine(ex2.StackTrace);
 				}
 			}
@@ -261,14 +261,14 @@ namespace SocialAutoBot
 					catch (Exception ex)
 					{
 						Console.WriteLine("Error : " + ex.StackTrace);
-						GlobusFileHelper.AppendStringToTextfileNewLine(ex.Message + "  OnBtnStopProcessClicked  in frmUnFollowerInstagram ", FBGlobals.AllExceptionLoggerFilePath);
+						JalnotecFileHelper.AppendStringToTextfileNewLine(ex.Message + "  OnBtnStopProcessClicked  in frmUnFollowerInstagram ", FBGlobals.AllExceptionLoggerFilePath);
 					}
 				}
 			}
 			catch (Exception ex2)
 			{
 				Console.WriteLine("Error : " + ex2.StackTrace);
-				GlobusFileHelper.AppendStringToTextfileNewLine(ex2.Message + "  OnBtnStopProcessClicked  in frmUnFollowerInstagram ", FBGlobals.AllExceptionLoggerFilePath);
+				JalnotecFileHelper.AppendStringToTextfileNewLine(ex2.Message + "  OnBtnStopProcessClicked  in frmUnFollowerInstagram ", FBGlobals.AllExceptionLoggerFilePath);
 			}
 			Addtologger("Process Stopped !");
 		}
@@ -307,14 +307,14 @@ namespace SocialAutoBot
 					catch (Exception ex)
 					{
 						Console.WriteLine("Error : " + ex.StackTrace);
-						GlobusFileHelper.AppendStringToTextfileNewLine(ex.Message + "  OnBtnStopProcessClicked  in frmUnFollowerInstagram ", FBGlobals.AllExceptionLoggerFilePath);
+						JalnotecFileHelper.AppendStringToTextfileNewLine(ex.Message + "  OnBtnStopProcessClicked  in frmUnFollowerInstagram ", FBGlobals.AllExceptionLoggerFilePath);
 					}
 				}
 			}
 			catch (Exception ex2)
 			{
 				Console.WriteLine("Error : " + ex2.StackTrace);
-				GlobusFileHelper.AppendStringToTextfileNewLine(ex2.Message + "  OnBtnStopProcessClicked  in frmUnFollowerInstagram ", FBGlobals.AllExceptionLoggerFilePath);
+				JalnotecFileHelper.AppendStringToTextfileNewLine(ex2.Message + "  OnBtnStopProcessClicked  in frmUnFollowerInstagram ", FBGlobals.AllExceptionLoggerFilePath);
 			}
 			Addtologger("Process Stopped !");
 		}
@@ -335,14 +335,14 @@ namespace SocialAutoBot
 					catch (Exception ex)
 					{
 						Console.WriteLine("Error : " + ex.StackTrace);
-						GlobusFileHelper.AppendStringToTextfileNewLine(ex.Message + "  OnBtnStopProcessClicked  in frmUnFollowerInstagram ", FBGlobals.AllExceptionLoggerFilePath);
+						JalnotecFileHelper.AppendStringToTextfileNewLine(ex.Message + "  OnBtnStopProcessClicked  in frmUnFollowerInstagram ", FBGlobals.AllExceptionLoggerFilePath);
 					}
 				}
 			}
 			catch (Exception ex2)
 			{
 				Console.WriteLine("Error : " + ex2.StackTrace);
-				GlobusFileHelper.AppendStringToTextfileNewLine(ex2.Message + "  OnBtnStopProcessClicked  in frmUnFollowerInstagram ", FBGlobals.AllExceptionLoggerFilePath);
+				JalnotecFileHelper.AppendStringToTextfileNewLine(ex2.Message + "  OnBtnStopProcessClicked  in frmUnFollowerInstagram ", FBGlobals.AllExceptionLoggerFilePath);
 			}
 			Addtologger("Process Stopped !");
 		}
@@ -437,7 +437,7 @@ namespace SocialAutoBot
 						catch (Exception ex)
 						{
 							Console.WriteLine(ex.StackTrace);
-							GlobusFileHelper.AppendStringToTextfileNewLine(string.Concat(ex, "  startProcessForUnFollow  in frmLicensing "), FBGlobals.AllExceptionLoggerFilePath);
+							JalnotecFileHelper.AppendStringToTextfileNewLine(string.Concat(ex, "  startProcessForUnFollow  in frmLicensing "), FBGlobals.AllExceptionLoggerFilePath);
 						}
 					}
 					finally
@@ -450,7 +450,7 @@ namespace SocialAutoBot
 				}
 				catch (Exception ex2)
 				{
-					GlobusFileHelper.AppendStringToTextfileNewLine(ex2.Message + "  startProcessForUnFollow  in frmUnFollowerInstagram ", FBGlobals.AllExceptionLoggerFilePath);
+					JalnotecFileHelper.AppendStringToTextfileNewLine(ex2.Message + "  startProcessForUnFollow  in frmUnFollowerInstagram ", FBGlobals.AllExceptionLoggerFilePath);
 					Console.WriteLine(ex2.StackTrace);
 				}
 			}

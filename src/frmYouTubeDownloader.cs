@@ -6,7 +6,6 @@
  * only through Addtologger, which marshals them onto the UI thread. The export checkbox sets the
  * output path in FBGlobals, and the workers read that path for each link they write.
  */
-using Accounts;
 using BaseLib;
 using System;
 using System.Collections.Generic;
