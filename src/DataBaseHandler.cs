@@ -24,8 +24,9 @@ namespace SocialAutoBot
         /// </summary>
         public  static string CONstr = string.Empty;
         /// <summary>
-        /// Written by the Windows branch of checkOperatingSystem and by both license methods;
-        /// whichever ran last decides which file and password the next license query uses.
+        /// Written by the Windows branch of checkOperatingSystem and by both license methods,
+        /// which set it after calling checkOperatingSystem, so license queries use
+        /// SocialAutoBot_Lic.db with the license password.
         /// </summary>
         public static string CONstrLicDB = string.Empty;
         public DataBaseHandler()
@@ -276,11 +277,8 @@ namespace SocialAutoBot
 
         public static DataSet SelectForLicense(string query, string tablename)
         {
-            CONstrLicDB = "Data Source=" + Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\SocialAutoBot\\SocialAutoBot_Lic.db;Version=3;Password=YOUR_LICENSE_DB_PASSWORD;";
-            // On Windows this call overwrites the CONstrLicDB value set on the line above with the
-            // string from its Windows branch, and the adapter below uses that string. On Unix the
-            // value set above is kept.
             checkOperatingSystem();
+            CONstrLicDB = "Data Source=" + Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\SocialAutoBot\\SocialAutoBot_Lic.db;Version=3;Password=YOUR_LICENSE_DB_PASSWORD;";
             try
             {
                 DataSet result = new DataSet();
