@@ -94,6 +94,7 @@ namespace SocialAutoBot
                 }
                 if (!objfrmUnFollowerInstagram.IsUnfollowAll && objfrmUnFollowerInstagram.NoOfDaysCount > 0 && !IsSeenLongEnough(objInstagramUser.username, followingName))
                 {
+                    objfrmUnFollowerInstagram.Addtologger(followingName + " is kept until " + objfrmUnFollowerInstagram.NoOfDaysCount + " days have passed With UserName : " + objInstagramUser.username);
                     continue;
                 }
                 if (countUnfollowed > 0)
@@ -144,7 +145,6 @@ namespace SocialAutoBot
             if (dtFollowerDetails == null || dtFollowerDetails.Rows.Count == 0)
             {
                 DataBaseHandler.SelectQuery("INSERT INTO FollowerDetails (UserName, FollowerName, DateFirstSeen) VALUES (@userName, @followerName, @dateFirstSeen)", "FollowerDetails", new SQLiteParameter("@userName", userName), new SQLiteParameter("@followerName", followingName), new SQLiteParameter("@dateFirstSeen", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)));
-                objfrmUnFollowerInstagram.Addtologger(followingName + " is kept until " + objfrmUnFollowerInstagram.NoOfDaysCount + " days have passed With UserName : " + userName);
                 return false;
             }
             DateTime dateFirstSeen = DateTime.ParseExact(dtFollowerDetails.Rows[0]["DateFirstSeen"].ToString(), "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
