@@ -25,6 +25,8 @@ namespace SocialAutoBot
 
         private const string InstagramHomeUrl = "http://www.instagram.com";
 
+        private const string DateFirstSeenFormat = "yyyy-MM-dd HH:mm:ss";
+
         /// <summary>
         /// Runs on its own thread for the InstagramUser in the object[] it is given.
         /// </summary>
@@ -144,10 +146,10 @@ namespace SocialAutoBot
             DataTable dtFollowerDetails = DataBaseQuery.selectFollowersDetails(userName, followingName);
             if (dtFollowerDetails == null || dtFollowerDetails.Rows.Count == 0)
             {
-                DataBaseHandler.SelectQuery("INSERT INTO FollowerDetails (UserName, FollowerName, DateFirstSeen) VALUES (@userName, @followerName, @dateFirstSeen)", "FollowerDetails", new SQLiteParameter("@userName", userName), new SQLiteParameter("@followerName", followingName), new SQLiteParameter("@dateFirstSeen", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)));
+                DataBaseHandler.SelectQuery("INSERT INTO FollowerDetails (UserName, FollowerName, DateFirstSeen) VALUES (@userName, @followerName, @dateFirstSeen)", "FollowerDetails", new SQLiteParameter("@userName", userName), new SQLiteParameter("@followerName", followingName), new SQLiteParameter("@dateFirstSeen", DateTime.Now.ToString(DateFirstSeenFormat, CultureInfo.InvariantCulture)));
                 return false;
             }
-            DateTime dateFirstSeen = DateTime.ParseExact(dtFollowerDetails.Rows[0]["DateFirstSeen"].ToString(), "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+            DateTime dateFirstSeen = DateTime.ParseExact(dtFollowerDetails.Rows[0]["DateFirstSeen"].ToString(), DateFirstSeenFormat, CultureInfo.InvariantCulture);
             return (DateTime.Now - dateFirstSeen).TotalDays >= objfrmUnFollowerInstagram.NoOfDaysCount;
         }
     }

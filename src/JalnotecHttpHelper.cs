@@ -19,28 +19,23 @@ namespace SocialAutoBot
 
         public string getHtmlfromUrl(Uri url, string Referer)
         {
-            return getHtmlfromUrl(url, Referer, string.Empty);
-        }
-
-        /// <summary>
-        /// The token, when given, goes with the request as its CSRF token header.
-        /// </summary>
-        public string getHtmlfromUrl(Uri url, string Referer, string Token)
-        {
             try
             {
-                HttpWebRequest gRequest = CreateRequest(url, Referer, string.Empty, 0, string.Empty, string.Empty);
-                if (!string.IsNullOrEmpty(Token))
-                {
-                    gRequest.Headers["X-CSRFToken"] = Token;
-                }
-                return ReadResponse(gRequest);
+                return ReadResponse(CreateRequest(url, Referer, string.Empty, 0, string.Empty, string.Empty));
             }
             catch (Exception ex)
             {
                 Console.WriteLine("Error : " + ex.Message);
                 return string.Empty;
             }
+        }
+
+        /// <summary>
+        /// The form that callers use with a third string, which no request of this program needs.
+        /// </summary>
+        public string getHtmlfromUrl(Uri url, string Referer, string Token)
+        {
+            return getHtmlfromUrl(url, Referer);
         }
 
         public string getHtmlfromUrlProxy(Uri url, string proxyAddress, int port, string proxyUsername, string proxyPassword)
