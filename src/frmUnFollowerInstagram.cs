@@ -165,6 +165,7 @@ namespace SocialAutoBot
 
 		private void startProcessForUnFollow()
 		{
+			lstThreadsFollower.Add(Thread.CurrentThread);
 			Addtologger("Please Wait Process Started...");
 			countNoofAccount = InstagramGlobals.loadedAccountsDictionaryInstagram.Count;
 			List<List<string>> list = new List<List<string>>();

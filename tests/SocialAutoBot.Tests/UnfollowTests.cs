@@ -125,14 +125,17 @@ namespace SocialAutoBot.Tests
         [Fact]
         public void StopEndsARunBetweenUnfollows()
         {
-            using (Screen screen = Open("alice:alicepass", "10", minDelay: "30", maxDelay: "31"))
+            using (Screen screen = Open("alice:alicepass bob:bobpass", "10", minDelay: "30", maxDelay: "31"))
             {
                 screen.Click("btnProcessStart");
                 Assert.True(Screen.WaitFor(() => screen.Log("txtViewUnfollow").Any(line => line.StartsWith("Delaying for")), 30));
                 screen.Click("btnStopProcess");
                 Assert.True(Screen.WaitFor(() => screen.Log("txtViewUnfollow").Contains("Process Stopped !"), 10));
+                // Time for bob, who waits for the one thread, to be unfollowing if the run went on.
+                Screen.WaitFor(() => screen.Log("txtViewUnfollow").Any(line => line.StartsWith("Process completed With UserName : bob")), 5);
             }
             Assert.Equal("bob carol erin", Following("alice", "alicepass"));
+            Assert.Equal("alice carol", Following("bob", "bobpass"));
         }
     }
 }
