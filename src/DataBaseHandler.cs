@@ -3,9 +3,9 @@
  * SQL text through SQLiteDataAdapter.Fill. Fill executes any statement, so the same pattern serves
  * selects, inserts, updates and deletes. Every query method first calls checkOperatingSystem to
  * rebuild the shared static connection strings, and the adapter opens and closes its own
- * connection. Failures are swallowed: read methods return an empty DataSet, write methods log to
- * FBGlobals.AllExceptionLoggerFilePath, and only InsertQueryLogin lets exceptions reach the
- * caller.
+ * connection. Failures are swallowed: read methods return an empty DataSet, every method but the
+ * license ones logs to FBGlobals.AllExceptionLoggerFilePath, and only InsertQueryLogin lets
+ * exceptions reach the caller.
  */
 using System;
 using System.Collections.Generic;
@@ -72,8 +72,10 @@ namespace SocialAutoBot
                 myCommand.Fill(result, tablename);
                 return result;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Console.WriteLine(ex.StackTrace);
+                JalnotecFileHelper.AppendStringToTextfileNewLine(ex.Message + "  SelectQuery  in DataBaseHandler ", FBGlobals.AllExceptionLoggerFilePath);
                 return new DataSet();
             }
         }
@@ -92,8 +94,10 @@ namespace SocialAutoBot
                 myCommand.Fill(result, tablename);
                 return result;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Console.WriteLine(ex.StackTrace);
+                JalnotecFileHelper.AppendStringToTextfileNewLine(ex.Message + "  SelectQuery  in DataBaseHandler ", FBGlobals.AllExceptionLoggerFilePath);
                 return new DataSet();
             }
         }
@@ -113,8 +117,10 @@ namespace SocialAutoBot
                 return result;
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Console.WriteLine(ex.StackTrace);
+                JalnotecFileHelper.AppendStringToTextfileNewLine(ex.Message + "  SelectQueryTable  in DataBaseHandler ", FBGlobals.AllExceptionLoggerFilePath);
                 return new DataSet();
             }
            
@@ -133,8 +139,10 @@ namespace SocialAutoBot
                 myCommand.Fill(result);
                 return result;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Console.WriteLine(ex.StackTrace);
+                JalnotecFileHelper.AppendStringToTextfileNewLine(ex.Message + "  CreateTable  in DataBaseHandler ", FBGlobals.AllExceptionLoggerFilePath);
                 return new DataSet();
             }
         }

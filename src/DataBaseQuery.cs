@@ -115,7 +115,7 @@ namespace SocialAutoBot
 
         /// <summary>
         /// Removes every account of the given module. The DELETE runs through SelectQuery, whose
-        /// own catch hides database errors, so this catch rarely sees them and dsDelete is never
+        /// own catch logs database errors, so this catch rarely sees them and dsDelete is never
         /// read.
         /// </summary>
         public static void DeleteAccountFromDatabase(string module)

@@ -167,7 +167,8 @@ namespace SocialAutoBot
             // Caps the process-wide pool at 50 worker threads and 10 I/O threads, so more queued
             // checks wait for a free thread.
             System.Threading.ThreadPool.SetMaxThreads(50, 10);
-            foreach (string item in Globals.lstUploadedProxy)
+            // Loops over a copy, so an upload that replaces the list meanwhile does not break it.
+            foreach (string item in Globals.lstUploadedProxy.ToList())
             {
                 if (Globals.is_proxy_stop)
                 {

@@ -377,8 +377,12 @@ namespace SocialAutoBot
 					}
 					Addtologger("No. of Public Proxies Added For Booking : " + Globals.ValidProxies_Gramfeed.Count<string>());
 				}
-				catch
+				catch (Exception ex)
 				{
+					Console.WriteLine("Error : " + ex.StackTrace);
+					JalnotecFileHelper.AppendStringToTextfileNewLine(ex.Message + "  ckkProxy_UnFollow_CheckedChanged  in frmUnFollowerInstagram ", FBGlobals.AllExceptionLoggerFilePath);
+					Globals.ValidProxies_Gramfeed.Clear();
+					MessageBox.Show("No valid Proxy Found");
 				}
 				return;
 			}

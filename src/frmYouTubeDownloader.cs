@@ -1,10 +1,11 @@
 /*
  * Collects video watch links from one of two showcase sites chosen in the drop-down. It works on a
  * worker thread started by the Start button, reads listing pages one after another and appends
- * each link to a CSV file, stopping once the user-set count is reached. Each worker registers
- * itself in lstThreadsFollower so the Stop button can abort it. The workers write status lines
- * only through Addtologger, which marshals them onto the UI thread. The export checkbox sets the
- * output path in FBGlobals, and the workers read that path for each link they write.
+ * each new link to a CSV file, stopping once the user-set count is reached or a page gives no new
+ * link. Each worker registers itself in lstThreadsFollower so the Stop button can abort it. The
+ * workers write status lines only through Addtologger, which marshals them onto the UI thread.
+ * The export checkbox sets the output path in FBGlobals, and the workers read that path for each
+ * link they write.
  */
 using BaseLib;
 using System;
@@ -103,7 +104,7 @@ namespace SocialAutoBot
 
         /// <summary>
         /// Walks listing pages page=1, 2, 3 and so on, turning every embedded player ID on each
-        /// page into a watch link until the target count is reached.
+        /// page into a watch link until the target count is reached or a page gives no new link.
         /// </summary>
         private void startProcessForDownLoadUrlUsingBestOfYoutube()
         {
@@ -132,18 +133,19 @@ namespace SocialAutoBot
             try
             {
                 Addtologger("Process Using Website = " + inputProcessFromDropDown);
-                // The loop exits only through the return once the count is reached, or through an
-                // exception that escapes to the outer catch.
+                // The loop exits through a return once the count is reached or a page gives no
+                // new link, or through an exception that escapes to the outer catch.
                 while (true)
                 {
+                    int countBeforePage = lstDownLoadUrl.Count;
                     try
                     {
-                        // If the request throws, Response keeps the previous page's HTML because
-                        // it is not reset before the call.
                         Response = jalnotecHttpHelper.getHtmlfromUrl(new Uri(url), "", "");
                     }
                     catch (Exception ex)
                     {
+                        // A failed request leaves no page, so the previous page is not read again.
+                        Response = string.Empty;
                         JalnotecFileHelper.AppendStringToTextfileNewLine(ex.Message + "  startProcessForDownLoadUrlUsingBestOfYoutube  in frmYouTubeDownloader ", FBGlobals.AllExceptionLoggerFilePath);
                     }
 
@@ -174,6 +176,11 @@ namespace SocialAutoBot
                                         string TempInput = input.Substring(0, input.IndexOf("\"")).Replace("/", "").Trim();
 
                                         TempInput = "https://www.youtube.com/watch?v=" + TempInput;
+                                        // A link already collected is neither written nor counted again.
+                                        if (lstDownLoadUrl.Contains(TempInput))
+                                        {
+                                            continue;
+                                        }
                                         Addtologger("The youtube Url is " + TempInput);
 
                                         // The operating-system string picks the output file;
@@ -193,7 +200,6 @@ namespace SocialAutoBot
                                         }
 
                                         lstDownLoadUrl.Add(TempInput);
-                                        lstDownLoadUrl.Distinct();
 
                                         // The check runs after each link is added, so a target of
                                         // 50 returns right after the 50th link, even partway
@@ -218,8 +224,13 @@ namespace SocialAutoBot
                         Addtologger("NO Url Found");
                     }
 
-                    // The page number advances whether or not the page gave any links, so an empty
-                    // or failed page is simply passed over.
+                    // An empty or failed page, or one holding only links already collected, means
+                    // the site has no more, so the run ends with what it has.
+                    if (lstDownLoadUrl.Count == countBeforePage)
+                    {
+                        Addtologger("Process completed.");
+                        return;
+                    }
                     CountPageLink++;
                     url = "http://bestofyoutube.com/index.php?page=" + CountPageLink;
                 }
@@ -261,14 +272,15 @@ namespace SocialAutoBot
                 Addtologger("Process Using Website = " + inputProcessFromDropDown);
                 while (true)
                 {
+                    int countBeforePage = lstDownLoadUrl.Count;
                     try
                     {
-                        // As in the other worker, a failed request leaves Response holding earlier
-                        // HTML.
                         Response = jalnotecHttpHelper.getHtmlfromUrl(new Uri(url), "", "");
                     }
                     catch (Exception ex)
                     {
+                        // As in the other worker, a failed request leaves no page.
+                        Response = string.Empty;
                         JalnotecFileHelper.AppendStringToTextfileNewLine(ex.Message + "  startProcessForDownLoadUrlUsingBestOfYoutube  in frmYouTubeDownloader ", FBGlobals.AllExceptionLoggerFilePath);
                     }
 
@@ -294,9 +306,9 @@ namespace SocialAutoBot
                                         // href= and >, with quotes removed.
                                         string TempInput = JalnotecHttpHelper.getBetween(input, "href=", ">").Replace("\"", "").Trim();
 
-                                        // Entries whose link contains any of these four fragments
-                                        // are skipped without being fetched.
-                                        if (TempInput.Contains("video/the-little-nordics") || TempInput.Contains("big-wave-surfing") || TempInput.Contains("best-movies-of-2014") || TempInput.Contains("the-sound-of-godzilla"))
+                                        // Entries with no link, or whose link contains any of these
+                                        // four fragments, are skipped without being fetched.
+                                        if (string.IsNullOrEmpty(TempInput) || TempInput.Contains("video/the-little-nordics") || TempInput.Contains("big-wave-surfing") || TempInput.Contains("best-movies-of-2014") || TempInput.Contains("the-sound-of-godzilla"))
                                         {
                                             continue;
                                         }
@@ -316,9 +328,10 @@ namespace SocialAutoBot
                                             }
                                             TempInput = "https://www.youtube.com/watch?v=" + TempInput;
                                         }
-                                        // If the entry had no href, TempInput is empty, the detail
-                                        // fetch is skipped, and the empty value goes on through
-                                        // logging and writing.
+                                        if (lstDownLoadUrl.Contains(TempInput))
+                                        {
+                                            continue;
+                                        }
                                         Addtologger("The Url is: " + TempInput);
 
                                         if (FBGlobals.typeOfOperatingSystem.Contains("Win") || FBGlobals.typeOfOperatingSystem.Contains("win"))
@@ -336,7 +349,6 @@ namespace SocialAutoBot
                                         }
 
                                         lstDownLoadUrl.Add(TempInput);
-                                        lstDownLoadUrl.Distinct();
 
                                         // Same stop rule as the other worker: return as soon as
                                         // the collected count reaches the target.
@@ -360,6 +372,11 @@ namespace SocialAutoBot
                         Addtologger("NO Url Found");
                     }
 
+                    if (lstDownLoadUrl.Count == countBeforePage)
+                    {
+                        Addtologger("Process completed.");
+                        return;
+                    }
                     CountPageLink++;
                     url = "http://devour.com/" + CountPageLink;
                 }

@@ -1,4 +1,5 @@
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -47,6 +48,35 @@ namespace SocialAutoBot.Tests
                 bool startEnabled = false;
                 screen.Do(() => startEnabled = screen.Get<Button>("btnStartCheckingProxy").Enabled);
                 Assert.True(startEnabled);
+            }
+            web.Stop();
+        }
+
+        [Fact]
+        public void UploadingAnotherFileDuringACheckLetsTheCheckFinish()
+        {
+            StandInServer web = Screen.StartWeb("pagesize 1");
+            using (Screen screen = new Screen("proxy"))
+            {
+                Globals.lstUploadedProxy.Clear();
+                Globals.lstUploadedProxy.AddRange(Enumerable.Range(0, 8).Select(i => "127.0.0.1:" + ClosedPort()));
+                string file = Path.GetTempFileName();
+                File.WriteAllText(file, "127.0.0.1:" + web.Port);
+
+                screen.Click("btnStartCheckingProxy");
+                Assert.True(Screen.WaitFor(() => screen.Log("lstloggerProxy").Contains("Proxy Checking Started"), 10));
+                screen.Click("btnUploadProxy");
+                Form dialog = null;
+                Assert.True(Screen.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != screen.Form && f.Visible)) != null, 10));
+                dialog.Invoke(new MethodInvoker(() =>
+                {
+                    Screen.Controls(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    Screen.Controls(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                }));
+
+                Assert.True(Screen.WaitFor(() => screen.Log("lstloggerProxy").Contains("All Prxoxies are Checked"), 60));
+                Assert.Contains("No of Proxies Uploaded : 1", screen.Log("lstloggerProxy"));
+                Assert.Equal(8, screen.Log("lstloggerProxy").Count(line => line.StartsWith("Non Working Proxy")));
             }
             web.Stop();
         }

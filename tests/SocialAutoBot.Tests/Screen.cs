@@ -55,6 +55,14 @@ namespace SocialAutoBot.Tests
             return lines;
         }
 
+        /// <summary>
+        /// Every control on the form, nested ones included.
+        /// </summary>
+        public static IEnumerable<Control> Controls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(Controls(control)));
+        }
+
         public static bool WaitFor(Func<bool> condition, int seconds)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);

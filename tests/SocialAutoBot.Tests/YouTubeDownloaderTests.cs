@@ -44,6 +44,22 @@ namespace SocialAutoBot.Tests
             web.Stop();
         }
 
+        [Theory]
+        [InlineData("http://bestofyoutube.com", "best1 best2 best3")]
+        [InlineData("http://devour.com", "dev1 dev2 dev3")]
+        public void AVideoListedTwiceIsWrittenAndCountedOnce(string site, string videoIds)
+        {
+            StandInServer web = Screen.StartWeb("pagesize 2", "bestofyoutube best1", "bestofyoutube best2", "bestofyoutube best2", "bestofyoutube best3",
+                "devour first-clip dev1", "devour second-clip dev2", "devour first-clip-again dev1", "devour third-clip dev3");
+            using (Screen screen = new Screen("youtube"))
+            {
+                string csv = Start(screen, site, "3");
+                Assert.True(Screen.WaitFor(() => screen.Log("textviewYouTubeDownLoader").Contains("Process completed."), 30));
+                Assert.Equal(videoIds.Split(' ').Select(id => "https://www.youtube.com/watch?v=" + id), File.ReadAllLines(csv));
+            }
+            web.Stop();
+        }
+
         [Fact]
         public void StartRefusesACountThatIsNoNumberAndAMissingSite()
         {
