@@ -178,11 +178,8 @@ namespace SocialAutoBot
 			{
 				try
 				{
-					object obj = lockrThreadControllerFollower;
-					bool lockTaken = false;
-					try
+					lock (lockrThreadControllerFollower)
 					{
-						Monitor.Enter(obj, ref lockTaken);
 						try
 						{
 							if (countThreadControllerFollower >= ThreadCountSetting)
@@ -190,16 +187,16 @@ namespace SocialAutoBot
 								Monitor.Wait(lockrThreadControllerFollower);
 							}
 							string accountUserName = item.Remove(item.IndexOf(':'));
-							InstagramUser value = null;
-							InstagramGlobals.loadedAccountsDictionaryInstagram.TryGetValue(accountUserName, out value);
-							if (value != null)
+							InstagramUser objInstagramUser = null;
+							InstagramGlobals.loadedAccountsDictionaryInstagram.TryGetValue(accountUserName, out objInstagramUser);
+							if (objInstagramUser != null)
 							{
 								try
 								{
 									Thread thread = new Thread(objInstagramManager.StartUnFollowMultiThreads);
 									thread.Start(new object[]
 									{
-										value
+										objInstagramUser
 									});
 									countThreadControllerFollower++;
 								}
@@ -212,14 +209,7 @@ namespace SocialAutoBot
 						catch (Exception ex)
 						{
 							Console.WriteLine(ex.StackTrace);
-							JalnotecFileHelper.AppendStringToTextfileNewLine(string.Concat(ex, "  startProcessForUnFollow  in frmLicensing "), FBGlobals.AllExceptionLoggerFilePath);
-						}
-					}
-					finally
-					{
-						if (lockTaken)
-						{
-							Monitor.Exit(obj);
+							JalnotecFileHelper.AppendStringToTextfileNewLine(ex + "  startProcessForUnFollow  in frmLicensing ", FBGlobals.AllExceptionLoggerFilePath);
 						}
 					}
 				}
@@ -233,8 +223,7 @@ namespace SocialAutoBot
 
 		protected void OnChkUnfollowAllClicked(object sender, EventArgs e)
 		{
-			bool flag = Convert.ToBoolean(chkUnfollowAll.Checked);
-			if (flag)
+			if (chkUnfollowAll.Checked)
 			{
 				IsUnfollowAll = true;
 				txtDaysUnfollow.Enabled = false;
@@ -251,7 +240,7 @@ namespace SocialAutoBot
 			try
 			{
 				List<Thread> list = new List<Thread>();
-				list = lstThreadsFollower.Distinct().ToList<Thread>();
+				list = lstThreadsFollower.Distinct().ToList();
 				foreach (Thread item in list)
 				{
 					try
@@ -297,7 +286,7 @@ namespace SocialAutoBot
 			try
 			{
 				List<Thread> list = new List<Thread>();
-				list = lstThreadsFollower.Distinct().ToList<Thread>();
+				list = lstThreadsFollower.Distinct().ToList();
 				foreach (Thread item in list)
 				{
 					try
@@ -325,7 +314,7 @@ namespace SocialAutoBot
 			try
 			{
 				List<Thread> list = new List<Thread>();
-				list = lstThreadsFollower.Distinct().ToList<Thread>();
+				list = lstThreadsFollower.Distinct().ToList();
 				foreach (Thread item in list)
 				{
 					try
@@ -375,7 +364,7 @@ namespace SocialAutoBot
 							Globals.ValidProxies_Gramfeed.Add(orow[0].ToString() + ":" + orow[1].ToString() + ":" + orow[2].ToString() + ":" + orow[3].ToString());
 						}
 					}
-					Addtologger("No. of Public Proxies Added For Booking : " + Globals.ValidProxies_Gramfeed.Count<string>());
+					Addtologger("No. of Public Proxies Added For Booking : " + Globals.ValidProxies_Gramfeed.Count);
 				}
 				catch (Exception ex)
 				{
@@ -408,11 +397,8 @@ namespace SocialAutoBot
 			{
 				try
 				{
-					object obj = lockrThreadControllerFollower;
-					bool lockTaken = false;
-					try
+					lock (lockrThreadControllerFollower)
 					{
-						Monitor.Enter(obj, ref lockTaken);
 						try
 						{
 							if (countThreadControllerFollower >= ThreadCountSetting)
@@ -420,16 +406,16 @@ namespace SocialAutoBot
 								Monitor.Wait(lockrThreadControllerFollower);
 							}
 							string accountUserName = item.Remove(item.IndexOf(':'));
-							InstagramUser value = null;
-							InstagramGlobals.loadedAccountsDictionaryInstagram.TryGetValue(accountUserName, out value);
-							if (value != null)
+							InstagramUser objInstagramUser = null;
+							InstagramGlobals.loadedAccountsDictionaryInstagram.TryGetValue(accountUserName, out objInstagramUser);
+							if (objInstagramUser != null)
 							{
 								try
 								{
 									Thread thread = new Thread(objInstagramManager.StartUnFollowMultiThreads);
 									thread.Start(new object[]
 									{
-										value
+										objInstagramUser
 									});
 									countThreadControllerFollower++;
 								}
@@ -442,14 +428,7 @@ namespace SocialAutoBot
 						catch (Exception ex)
 						{
 							Console.WriteLine(ex.StackTrace);
-							JalnotecFileHelper.AppendStringToTextfileNewLine(string.Concat(ex, "  startProcessForUnFollow  in frmLicensing "), FBGlobals.AllExceptionLoggerFilePath);
-						}
-					}
-					finally
-					{
-						if (lockTaken)
-						{
-							Monitor.Exit(obj);
+							JalnotecFileHelper.AppendStringToTextfileNewLine(ex + "  startProcessForUnFollow  in frmLicensing ", FBGlobals.AllExceptionLoggerFilePath);
 						}
 					}
 				}
@@ -472,7 +451,7 @@ namespace SocialAutoBot
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(frmUnFollowerInstagram));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmUnFollowerInstagram));
 			txtDaysUnfollow = new TextBox();
 			label5 = new Label();
 			label6 = new Label();
@@ -679,16 +658,16 @@ namespace SocialAutoBot
 			AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			BackColor = System.Drawing.Color.FromArgb(132, 173, 239);
 			ClientSize = new System.Drawing.Size(782, 351);
-			base.Controls.Add(groupBox3);
-			base.Controls.Add(groupBox2);
-			base.Controls.Add(groupBox1);
-			base.Icon = (System.Drawing.Icon)componentResourceManager.GetObject("$this.Icon");
-			base.Name = "frmUnFollowerInstagram";
-			base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			Controls.Add(groupBox3);
+			Controls.Add(groupBox2);
+			Controls.Add(groupBox1);
+			Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
+			Name = "frmUnFollowerInstagram";
+			StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			Text = "Unfollow";
-			base.FormClosing += new FormClosingEventHandler(frmUnFollowerInstagram_FormClosing);
-			base.FormClosed += new FormClosedEventHandler(frmUnFollowerInstagram_FormClosed);
-			base.Load += new EventHandler(frmUnFollowerInstagram_Load);
+			FormClosing += new FormClosingEventHandler(frmUnFollowerInstagram_FormClosing);
+			FormClosed += new FormClosedEventHandler(frmUnFollowerInstagram_FormClosed);
+			Load += new EventHandler(frmUnFollowerInstagram_Load);
 			groupBox1.ResumeLayout(false);
 			groupBox2.ResumeLayout(false);
 			groupBox10.ResumeLayout(false);
