@@ -27,7 +27,6 @@ namespace SocialAutoBot
         {
             try
             {
-                List<string> GroupList = new List<string>();
                 string query = "SELECT * FROM AccountManager where Module=@module";
                 DataSet DS = DataBaseHandler.SelectQuery(query, "AccountManager", new SQLiteParameter("@module", module ?? string.Empty));
                 DataTable rtable = DS.Tables["AccountManager"];
@@ -48,7 +47,6 @@ namespace SocialAutoBot
         {
             try
             {
-                List<string> GroupList = new List<string>();
                 string query = "SELECT * FROM AccountManager where Module=@module and UserName = @username";
                 DataSet DS = DataBaseHandler.SelectQuery(query, "AccountManager", new SQLiteParameter("@module", module ?? string.Empty), new SQLiteParameter("@username", username ?? string.Empty));
                 DataTable rtable = DS.Tables["AccountManager"];
@@ -72,7 +70,6 @@ namespace SocialAutoBot
         {
             try
             {
-                List<string> GroupList = new List<string>();
               string  query = "SELECT * FROM FollowerDetails where UserName=@userName and FollowerName=@follwerName";
                 DataSet DS = DataBaseHandler.SelectQuery(query, "FollowerDetails", new SQLiteParameter("@userName", userName ?? string.Empty), new SQLiteParameter("@follwerName", follwerName ?? string.Empty));
                 DataTable rtable = DS.Tables["FollowerDetails"];
@@ -96,7 +93,6 @@ namespace SocialAutoBot
         {
             try
             {
-                List<string> GroupList = new List<string>();
                 string query = "SELECT * FROM FollowerDetails where UserName=@userName";
                 DataSet DS = DataBaseHandler.SelectQuery(query, "FollowerDetails", new SQLiteParameter("@userName", userName ?? string.Empty));
                 DataTable rtable = DS.Tables["FollowerDetails"];
@@ -136,8 +132,6 @@ namespace SocialAutoBot
         {
             try
             {
-                List<string> listGroups = new List<string>();
-                DataBaseHandler objDataBaseHandler = new DataBaseHandler();
                 // Returns the whole DataSet, so callers read DS.Tables["tbl_WorkingProxy"]; on
                 // failure that table is missing.
                 string query = "Select * from tbl_WorkingProxy";
@@ -154,8 +148,6 @@ namespace SocialAutoBot
         {
             try
             {
-                List<string> listGroups = new List<string>();
-                DataBaseHandler objDataBaseHandler = new DataBaseHandler();
                 // Clears tbl_WorkingProxy completely. The returned DataSet holds no table, because
                 // a DELETE returns no result set.
                 string query = "delete from tbl_WorkingProxy";

@@ -168,7 +168,6 @@ namespace SocialAutoBot
 			lstThreadsFollower.Add(Thread.CurrentThread);
 			Addtologger("Please Wait Process Started...");
 			countNoofAccount = InstagramGlobals.loadedAccountsDictionaryInstagram.Count;
-			List<List<string>> list = new List<List<string>>();
 			if (InstagramGlobals.listAccountsInstagram.Count < 1)
 			{
 				Addtologger("Please Upload Accounts");
@@ -387,7 +386,6 @@ namespace SocialAutoBot
 		{
 			Addtologger("Please Wait Process Started For Upadung Folling List...");
 			countNoofAccount = InstagramGlobals.loadedAccountsDictionaryInstagram.Count;
-			List<List<string>> list = new List<List<string>>();
 			if (InstagramGlobals.listAccountsInstagram.Count < 1)
 			{
 				Addtologger("Please Upload Accounts");
