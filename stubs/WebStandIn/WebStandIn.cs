@@ -145,7 +145,7 @@ namespace WebStandIn
                         response = Answer(requestLine[0], url, Encoding.UTF8.GetString(body), cookie);
                     }
                     byte[] content = Encoding.UTF8.GetBytes(response.Body);
-                    string responseHead = "HTTP/1.1 " + response.Status + "\r\nContent-Type: text/html; charset=utf-8\r\nContent-Length: " + content.Length + "\r\nConnection: close\r\n"
+                    string responseHead = "HTTP/1.1 " + response.Status + "\r\nContent-Type: text/html; charset=utf-8\r\nContent-Length: " + content.Length + "\r\nConnection: close\r\nProxy-Connection: close\r\n"
                         + (response.SetCookie == null ? string.Empty : "Set-Cookie: " + response.SetCookie + "\r\n") + "\r\n";
                     byte[] headBytes = Encoding.ASCII.GetBytes(responseHead);
                     stream.Write(headBytes, 0, headBytes.Length);
